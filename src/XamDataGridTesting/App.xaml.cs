@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace XamDataGridTesting
+{
+    public partial class App : Application
+    {
+    }
+}
