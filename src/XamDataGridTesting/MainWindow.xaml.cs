@@ -18,6 +18,7 @@ namespace XamDataGridTesting
         public MainWindow()
         {
             InitializeComponent();
+            DataContext = new ViewModel();
         }
 
         private void btnExcel_Click(object sender, RoutedEventArgs e)
