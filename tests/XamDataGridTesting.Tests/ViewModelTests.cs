@@ -22,30 +22,20 @@ namespace XamDataGridTesting.Tests
 
     public class RowDataModelTests
     {
-        [Fact]
-        public void ChangedStatusClearsSubStatusAndSaysBothChanged()
+        // A new Status clears the SubStatus and says both changed; the same Status keeps it and says nothing.
+        [Theory]
+        [InlineData(2, null, new[] { "Status_Id", "SubStatus_Id" })]
+        [InlineData(1, 2, new string[0])]
+        public void StatusDecidesWhetherSubStatusStays(int status, int? subStatus, string[] said)
         {
             var row = new RowDataModel { Status_Id = 1, SubStatus_Id = 2 };
             var changed = new List<string>();
             row.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
 
-            row.Status_Id = 2;
+            row.Status_Id = status;
 
-            Assert.Null(row.SubStatus_Id);
-            Assert.Equal(new[] { "Status_Id", "SubStatus_Id" }, changed);
-        }
-
-        [Fact]
-        public void SameStatusKeepsSubStatus()
-        {
-            var row = new RowDataModel { Status_Id = 1, SubStatus_Id = 2 };
-            var changed = new List<string>();
-            row.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
-
-            row.Status_Id = 1;
-
-            Assert.Equal(2, row.SubStatus_Id);
-            Assert.Empty(changed);
+            Assert.Equal(subStatus, row.SubStatus_Id);
+            Assert.Equal(said, changed);
         }
     }
 }
