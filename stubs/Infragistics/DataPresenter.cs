@@ -38,14 +38,14 @@ namespace Infragistics.Windows.DataPresenter
             if (field == null)
                 return;
 
-            e.Column.Header = field.Label;
             if (field.Settings != null && field.Settings.EditAsType == typeof(ComboBox))
             {
                 var editor = new FrameworkElementFactory(typeof(ComboBox));
                 editor.SetValue(StyleProperty, field.Settings.EditorStyle);
                 editor.SetBinding(Selector.SelectedValueProperty, new Binding(e.PropertyName) { Mode = BindingMode.TwoWay, UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
-                e.Column = new DataGridTemplateColumn { Header = field.Label, SortMemberPath = e.PropertyName, CellTemplate = new DataTemplate { VisualTree = editor } };
+                e.Column = new DataGridTemplateColumn { SortMemberPath = e.PropertyName, CellTemplate = new DataTemplate { VisualTree = editor } };
             }
+            e.Column.Header = field.Label;
         }
     }
 
