@@ -10,7 +10,7 @@ namespace XamDataGridTesting
         {
             int iStatusId = 0;
             object oRet = null;
-            dynamic oSubStatuses = null;
+            Dictionary<int, List<SelectionModel>> oSubStatuses = null;
 
 
             foreach(object o in values)
